@@ -1,0 +1,9 @@
+using System.Net.Mail;
+
+namespace GARLENOR.Logger.Client
+{
+    internal interface IEmailSender
+    {
+        void SendEmail(MailMessage _message);
+    }
+}

@@ -1,0 +1,11 @@
+namespace GARLENOR.Logger.Client
+{
+    internal enum Mode
+    {
+        SendOnly,
+        SendOrWrite,
+        Write,
+        WriteWithSummary,
+        EventLogAndCSV
+    }
+}
