@@ -1,6 +1,6 @@
 using GARLENOR.Logger.Client.ReportEventWS;
 
-namespace GARLENOR.Logger.Client
+namespace GARLENOR.Logger.Client.ReportEventWS
 {
     internal interface IReportEventWS
     {

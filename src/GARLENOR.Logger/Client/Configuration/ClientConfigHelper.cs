@@ -24,7 +24,7 @@ namespace GARLENOR.Logger.Client
 
         public static bool AllowLogging(int _eventType)
         {
-            return _eventType != (int)GARLENOR.Logger.Client.ReportEventWS.EventType.DEBUG || (_eventType == (int)GARLENOR.Logger.Client.ReportEventWS.EventType.DEBUG && ClientKeeper.INSTANCE.Repositories.Config.LogDebugInfo);
+            return _eventType != (int)EventType.DEBUG || (_eventType == (int)EventType.DEBUG && ClientKeeper.INSTANCE.Repositories.Config.LogDebugInfo);
         }
     }
 }

@@ -45,6 +45,8 @@ namespace GARLENOR.Logger.Client
 
         private static ReportEventWS_Ver3SoapClient GetReportEventWSClient(string _wsUrl)
         {
+            if (string.IsNullOrWhiteSpace(_wsUrl))
+                return null;
             BasicHttpBinding binding = new BasicHttpBinding();
             binding.Security.Mode = BasicHttpSecurityMode.Transport;
             EndpointAddress address = new EndpointAddress(_wsUrl);

@@ -684,3 +684,68 @@ namespace GARLENOR.Logger.Client.ReportEventWS {
         }
     }
 }
+
+namespace GARLENOR.Logger.Client.ReportEventWS {
+    /// <summary>
+    /// Contains one config file of the program.
+    /// </summary>
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="ConfigFile", Namespace="http://www.reporting.example/ReportEventWS_Ver3")]
+    [global::System.SerializableAttribute()]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    internal class ConfigFile : object, global::System.Runtime.Serialization.IExtensibleDataObject, global::System.ComponentModel.INotifyPropertyChanged {
+        [global::System.NonSerializedAttribute()]
+        private global::System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FilenameField;
+
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private byte[] DataField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public global::System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+        internal string Filename {
+            get {
+                return this.FilenameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FilenameField, value) != true)) {
+                    this.FilenameField = value;
+                    this.RaisePropertyChanged("Filename");
+                }
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        internal byte[] Data {
+            get {
+                return this.DataField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DataField, value) != true)) {
+                    this.DataField = value;
+                    this.RaisePropertyChanged("Data");
+                }
+            }
+        }
+        
+        public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            global::System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
