@@ -97,7 +97,8 @@ namespace GARLENOR.Logger.Client
             {
                 Encoding = Encoding.Unicode,
                 Indent = true,
-                OmitXmlDeclaration = true
+                OmitXmlDeclaration = true,
+                CloseOutput = true
             };
             using (XmlWriter writer = XmlWriter.Create(ClientKeeper.INSTANCE.Repositories.StorageManager.GetStream(_dir, _filename, FileMode.Append, FileAccess.Write), settings))
             {
