@@ -31,7 +31,7 @@ namespace GARLENOR.Logger.Client
                 for (int i = 0; i < filenames.Length; i += MAX_FILES_PER_WS_CALL)
                 {
                     string[] temp = filenames.Skip(i).Take(MAX_FILES_PER_WS_CALL).ToArray();
-                    files = FileReaderHelperFunctions.LockFiles(temp, ClientKeeper.INSTANCE.Repositories.Config.LogDir);
+                    files = FileReaderHelperFunctions.LockFiles(temp);
                     Tuple<int, string[]> status = SendLockedFiles(files);
                     if (status.Item1 != ERROR_CODE_LIMIT_EXCEEDED)
                     {
