@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using Xunit;
 
 namespace GARLENOR.Logger.Client.Tests
@@ -70,6 +71,25 @@ namespace GARLENOR.Logger.Client.Tests
 
             Assert.Throws<GarlenorLoggerClientException>(() => sender.ReportEvent(new Event("Untrusted", EventType.ERROR)));
             Assert.Empty(Arrived());
+        }
+
+        [Fact]
+        public void IgnoreCertificateError_True_TrustsTheServiceButNoOtherHost()
+        {
+            // The quota stand-in under 127.0.0.1 is another host than the service at localhost:8443.
+            Action otherHostIsRejected = () => Assert.Equal(WebExceptionStatus.TrustFailure, Assert.Throws<WebException>(() => new WebClient().DownloadString("https://127.0.0.1:8444/")).Status);
+            EventSender sender = CreateSender("SendOnly");
+
+            Assert.True(sender.ReportEvent(new Event("Trusted", EventType.ERROR)));
+            otherHostIsRejected();
+            ServicePointManager.ServerCertificateValidationCallback = null;
+            sender.RequestConfigEvent += (_sender, _e) => new RequestConfigResult("alice") { ConfigFiles = { new ConfigFile("host.config", new byte[1]) } };
+            Assert.True(sender.ReportEvent(new Event("Uploads the config", EventType.ERROR)));
+            Assert.True(File.Exists(Path.Combine(RunDir, "ws", "configs", m_reportingId.ToString(), "host.config")));
+            otherHostIsRejected();
+            ServicePointManager.ServerCertificateValidationCallback = null;
+            Assert.True(sender.SendIsAlive());
+            otherHostIsRejected();
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace GARLENOR.Logger.Client
                 if (ClientKeeper.INSTANCE.Repositories.Config.IgnoreCetrificateError)
                     ServicePointManager.ServerCertificateValidationCallback = delegate(object _sender, X509Certificate _certificate, System.Security.Cryptography.X509Certificates.X509Chain _chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
                     {
-                        return true;
+                        return ClientConfigHelper.IsCertificateAccepted(_sender, sslPolicyErrors);
                     };
                 var info = CreateConfigFileEventInfo(_result);
                 

@@ -95,7 +95,7 @@ namespace GARLENOR.Logger.Client
             if (ClientKeeper.INSTANCE.Repositories.Config.IgnoreCetrificateError)
                 ServicePointManager.ServerCertificateValidationCallback = delegate(object _sender, X509Certificate _certificate, X509Chain _chain, System.Net.Security.SslPolicyErrors _sslPolicyErrors)
                 {
-                    return true;
+                    return ClientConfigHelper.IsCertificateAccepted(_sender, _sslPolicyErrors);
                 };
             EventInfo[] events = _events.Select(report => new EventInfo
             {
