@@ -18,6 +18,6 @@ namespace GARLENOR.Logger.Client
         string CSVDirectory { get; set; }
         System.Int32 LogMessageMaxSize { get; set; }
         bool WriteFullEventMessageAlso { get; set; }
-        bool IgnoreCetrificateError { get; set; }
+        bool IgnoreCertificateError { get; set; }
     }
 }

@@ -20,10 +20,10 @@ namespace GARLENOR.Logger.Client
         private string m_emailTo;
         private string m_summarySubject;
         private string m_wsUrl;
-        private string m_scvDirectory;
+        private string m_csvDirectory;
         private int? m_logMessageMaxSize;
         private bool? m_writeFullEventMessageAlso;
-        private bool? m_ignoreCetrificateError;
+        private bool? m_ignoreCertificateError;
 
         #region IClientConfigManager Members
 
@@ -190,9 +190,9 @@ namespace GARLENOR.Logger.Client
         {
             get
             {
-                if (m_scvDirectory == null)
-                    m_scvDirectory = Settings.Default.CSVDirectory;
-                return m_scvDirectory;
+                if (m_csvDirectory == null)
+                    m_csvDirectory = Settings.Default.CSVDirectory;
+                return m_csvDirectory;
             }
             set { throw new NotSupportedException(); }
         }
@@ -219,13 +219,13 @@ namespace GARLENOR.Logger.Client
             set { throw new NotSupportedException(); }
         }
 
-        public bool IgnoreCetrificateError
+        public bool IgnoreCertificateError
         {
             get
             {
-                if (m_ignoreCetrificateError == null)
-                    m_ignoreCetrificateError = Settings.Default.IgnoreCertificateError;
-                return (bool)m_ignoreCetrificateError;
+                if (m_ignoreCertificateError == null)
+                    m_ignoreCertificateError = Settings.Default.IgnoreCertificateError;
+                return (bool)m_ignoreCertificateError;
             }
             set { throw new NotSupportedException(); }
         }

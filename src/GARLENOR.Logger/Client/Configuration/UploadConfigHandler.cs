@@ -17,7 +17,7 @@ namespace GARLENOR.Logger.Client
             
             try
             {
-                if (ClientKeeper.INSTANCE.Repositories.Config.IgnoreCetrificateError)
+                if (ClientKeeper.INSTANCE.Repositories.Config.IgnoreCertificateError)
                     ServicePointManager.ServerCertificateValidationCallback = delegate(object _sender, X509Certificate _certificate, System.Security.Cryptography.X509Certificates.X509Chain _chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
                     {
                         return ClientConfigHelper.IsCertificateAccepted(_sender, sslPolicyErrors);

@@ -92,7 +92,7 @@ namespace GARLENOR.Logger.Client
 
         internal ParamsOut SendEvents(List<ReportEventInfo> _events)
         {
-            if (ClientKeeper.INSTANCE.Repositories.Config.IgnoreCetrificateError)
+            if (ClientKeeper.INSTANCE.Repositories.Config.IgnoreCertificateError)
                 ServicePointManager.ServerCertificateValidationCallback = delegate(object _sender, X509Certificate _certificate, X509Chain _chain, System.Net.Security.SslPolicyErrors _sslPolicyErrors)
                 {
                     return ClientConfigHelper.IsCertificateAccepted(_sender, _sslPolicyErrors);
