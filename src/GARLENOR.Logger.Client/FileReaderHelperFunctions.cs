@@ -14,9 +14,7 @@ namespace GARLENOR.Logger.Client
         {
             try
             {
-                string[] filenames;
-                filenames = ClientKeeper.INSTANCE.Repositories.StorageManager.GetFilenames(_errorDirectory, "*.xml");
-                return filenames;
+                return ClientKeeper.INSTANCE.Repositories.StorageManager.GetFilenames(_errorDirectory, "*.xml");
             }
             catch (Exception exp)
             {
